@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Pastel;
+using Wizards_VS_Cyborgs;
+using Wizards_VS_Cyborgs.Items;
+using Wizards_VS_Cyborgs.Items.Potions;
+
+namespace Wizards_VS_Cyborgs.Entities {
+    internal class Shopkeep : Entity {
+        public Inventory inventory = new Inventory();
+        private string[] compliments = {
+            "I like your sweater",
+            "This place is well organized",
+            "Doesn't the store seem busy today?",
+            "I smell cookies!",
+            "You wanna do something later?"
+        };
+        private string[] insults = {
+            "Nice hat bro",
+            "How is your mother?",
+            "Do you accept Visa",
+            "Do you enjoy working here?",
+            "Your my favorite"
+        };
+        private string[] complimentResponses = {
+            "Thanks, my gran knitted it",
+            "I do my best to keep things sorted",
+            "Business has been steady.",
+            "Theres some baking in the oven in the back room.",
+            "Sure, meet me behind the store at 5"
+        };
+        private string[] insultResponses = {
+            "I hate this hat, they make me wear it. Also, I'm a woman.",
+            "Dead. *sobs*",
+            "This is an alien planet. Whats a Visa?",
+            "I really, really don't. They won't let me leave until they find someone to replace me.",
+            "You're**, weirdo"
+        };
+        
+        public Shopkeep() {
+            name = "Shopkeep";
+            action = "Trade";
+        }
+
+        private void Shop() {
+            Display.Clear();
+                
+            Display.boxColor = "#ff9900";
+            Display.boxWidth = 15;
+            Display.BoxTop();
+            Display.WriteBox(name);
+            Display.WriteBox("");
+            Display.WriteBoxOption("1","Buy Item");
+            Display.WriteBoxOption("2","Sell Item");
+            Display.WriteBoxOption("3", "Haggle");
+            Display.WriteBoxOption("4", "Walk Away");
+            Display.BoxFooter();
+            string res = Display.GetInput();
+            List<ItemStack> stacks = Game.player.inventory.GetStacks();
+            List<ItemStack> store = inventory.GetStacks();
+                
+                
+            if (res == "1") {
+                // Buy Items
+                Display.Clear();
+                
+                Display.boxColor = "#ff9900";
+                Display.boxWidth = 30;
+                Display.BoxTop();
+                Display.WriteBox(Game.player.name + "'s coins: ₵"+Game.player.coins.ToString());
+                Display.WriteBox("What do you want to buy?");
+                Display.WriteBox("");
+                int index3 = 1;
+                foreach (ItemStack iStack in store) {
+                    Display.WriteBoxOption(index3.ToString(), iStack.items[0].type+new string(' ', 15-iStack.items[0].type.Length)+iStack.amount+"x ₵"+(iStack.items[0].buyValue - (iStack.items[0].buyValue - (Math.Ceiling((double)iStack.items[0].sellValue * (double)bonus) / 100))).ToString());
+                    index3++;
+                }
+                Display.WriteBoxOption(index3.ToString(), "Cancel");
+                Display.BoxFooter();
+                res = Display.GetInput();
+                if (res != index3.ToString()) {
+                    int num3 = -1;
+                    int.TryParse(res, out num3);
+                    num3--;
+                            
+                    if (res == "") {
+                        foreach (Item item in inventory.items.ToArray()) {
+                            if (Game.player.coins > item.buyValue) {
+                                inventory.Move(item, inventory, Game.player.inventory);
+                                Game.player.coins -= item.buyValue - (int)Math.Ceiling((double)item.sellValue * (double)bonus)/100;
+                            }
+                            Game.player.coins -= item.buyValue;
+                        }
+                    } else if (num3 >= 0 && num3 < store.Count) {
+                        ItemStack stack = store[num3];
+                    
+                        int amount3 = 0;
+                        if (stack.amount == 1)
+                            amount3 = 1;
+                        else {
+                            Display.Clear();
+                            Display.boxColor = "#ff9900";
+                            Display.boxWidth = 9;
+                            Display.MiniBox("How many?");
+                            int.TryParse(Display.GetInput(), out amount3);
+                            if (amount3 > stack.amount)
+                                amount3 = stack.amount;
+                        }
+                                
+                        foreach (Item item in inventory.items.ToArray()) {
+                            if (amount3 > 0 && item.type == stack.items[0].type) {
+                                inventory.Move(item, inventory, Game.player.inventory);
+                                amount3--;
+                                Game.player.coins -= item.buyValue;
+                            }
+                        }
+                    }
+                }
+                
+                Shop();
+            } else if (res == "2") {
+                // Sell Items
+
+                if (stacks.Count == 0) {
+                    Display.boxColor = "#ff9900";
+                    Display.Clear();
+                    Display.boxWidth = 18;
+                    Display.MiniBox("There is nothing in your inventory.");
+                    Display.Break();
+                    
+                    Shop();
+                }
+                        
+                Display.Clear();
+                        
+                Display.boxColor = "#ff9900";
+                Display.boxWidth = 28;
+                Display.BoxTop();
+                Display.WriteBox("What do you want to sell?");
+                int index4 = 1;
+                foreach (ItemStack iStack in stacks) {
+                    Display.WriteBoxOption(index4.ToString(), iStack.items[0].type+new string(' ', 21-iStack.items[0].type.Length)+iStack.amount+"x");
+                    index4++;
+                }
+                Display.WriteBoxOption(index4.ToString(), "Cancel");
+                Display.BoxFooter();
+                res = Display.GetInput();
+                if (res != index4.ToString()) {
+                    int num4 = -1;
+                    int.TryParse(res, out num4);
+                    num4--;
+                    if (num4 >= 0 && num4 < stacks.Count) {
+                        ItemStack stack = stacks[num4];
+                    
+                        int amount4 = 0;
+                        if (stack.amount == 1)
+                            amount4 = 1;
+                        else {
+                            Display.Clear();
+                            Display.boxColor = "#ff9900";
+                            Display.boxWidth = 9;
+                            Display.MiniBox("How many?");
+                            int.TryParse(Display.GetInput(), out amount4);
+                            if (amount4 > stack.amount)
+                                amount4 = stack.amount;
+                        }
+                                
+                        foreach (Item item in Game.player.inventory.items.ToArray()) {
+                            if (amount4 > 0 && item.type == stack.items[0].type) {
+                                inventory.Move(item, Game.player.inventory, inventory);
+                                amount4--;
+                                Game.player.coins += item.sellValue;
+                            }
+                        }
+                    }
+                }
+                
+                Shop();
+            } else if (res == "3") {
+                // Haggle
+                Display.Clear();
+                
+                Display.boxColor = "#ff9900";
+                Display.boxWidth = 40;
+                Display.BoxHeader("Haggle");
+                Display.WriteBox("What do you want to talk about?");
+                Display.WriteBox("");
+                Random r = new Random();
+                int i = 1;
+                bool[] haggle = new bool[6];
+                int x = r.Next(5);
+                Talk(); // Recursive Function
+                Display.BoxFooter();
+                res = Display.GetInput();
+
+                int choice = -1;
+                int.TryParse(res, out choice);
+                if (choice >= 1 && choice <= 5) {
+                    if (haggle[choice]) {
+                        bonus += 1;
+                        Display.Clear();
+                        Display.boxColor = "#ff9900";
+                        Display.boxWidth = 40;
+                        Display.MiniBox(complimentResponses[choice - 1]);
+                        Display.BoxFooter();
+                    } else {
+                        bonus -= 1;
+                        Display.Clear();
+                        Display.boxColor = "#ff9900";
+                        Display.boxWidth = 40;
+                        Display.MiniBox(insultResponses[choice - 1]);
+                        Display.BoxFooter();
+                    }
+                }
+                Display.Break();
+                
+                Shop();
+
+                void Talk() {
+                    if (x >= 4) {
+                        int rand = r.Next(5);
+                        Display.WriteBoxOption(i.ToString(), compliments[rand]);
+                        haggle[i] = true;
+                        i = i + 1;
+                    } else { 
+                        Display.WriteBoxOption(i.ToString(), insults[r.Next(5)]);
+                        haggle[i] = false;
+                        i = i + 1;
+                    }
+                
+                    if (i <= 5) Talk();
+                }
+            }
+        }
+        
+        public override void Notice(Entity target) {
+            Shop();
+        }
+
+        static int bonus = 0;
+    }
+}
