@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Mages_vs_Mutants
+namespace Wizards_VS_Cyborgs
 {
     class Scene
     {

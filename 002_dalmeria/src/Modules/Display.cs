@@ -161,7 +161,14 @@ namespace Wizards_VS_Cyborgs
         {
             if (Game.muted == false)
             {
-                Console.Beep(frequency, duration);
+                if (OperatingSystem.IsWindows())
+                {
+                    Console.Beep(frequency, duration);
+                }
+                else
+                {
+                    Console.Beep();
+                }
             }
         }
 
@@ -190,6 +197,11 @@ namespace Wizards_VS_Cyborgs
             BoxTop();
             WriteBox(text);
             BoxFooter();
+        }
+
+        public static int FitWidth(int length)
+        {
+            return FitWidth(length, 0);
         }
 
         public static int FitWidth(int length, int baseLength)
@@ -232,21 +244,21 @@ namespace Wizards_VS_Cyborgs
 
             if (noisyBox == true)
             {
-                Console.Beep(noisyPitch, noisyDuration);
+                Beep(noisyPitch, noisyDuration);
                 noisyPitch += noisyPitchMod;
             }
             Console.Write(SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill) + "┌─".Pastel(boxColor).PastelBg(boxColorBG) + topbot.Pastel(boxColor).PastelBg(boxColorBG) + "─┐".Pastel(boxColor).PastelBg(boxColorBG) + "  ".Pastel(backgroundLine).PastelBg(backgroundFill));
             Console.WriteLine(SquiggleLine(Console.CursorLeft));
             if (noisyBox == true)
             {
-                Console.Beep(noisyPitch, noisyDuration);
+                Beep(noisyPitch, noisyDuration);
                 noisyPitch += noisyPitchMod;
             }
             Console.Write(SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill) + "│  ╔══".Pastel(boxColor).PastelBg(boxColorBG) + topbot2.Pastel(boxColor).PastelBg(boxColorBG) + "╗".Pastel(boxColor).PastelBg(boxColorBG) + dots.Pastel(boxColor).PastelBg(boxColorBG) + "│".Pastel(boxColor).PastelBg(boxColorBG) + "  ".Pastel(backgroundLine).PastelBg(backgroundFill));
             Console.WriteLine(SquiggleLine(Console.CursorLeft));
             if (noisyBox == true)
             {
-                Console.Beep(noisyPitch, noisyDuration);
+                Beep(noisyPitch, noisyDuration);
                 noisyPitch += noisyPitchMod;
             }
             Console.Write(SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill) + "│  ║ ".Pastel(boxColor).PastelBg(boxColorBG));
@@ -256,7 +268,7 @@ namespace Wizards_VS_Cyborgs
             Console.WriteLine(SquiggleLine(Console.CursorLeft));
             if (noisyBox == true)
             {
-                Console.Beep(noisyPitch, noisyDuration);
+                Beep(noisyPitch, noisyDuration);
                 noisyPitch += noisyPitchMod;
             }
             Console.Write(SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill) + "│  ╚═╦".Pastel(boxColor).PastelBg(boxColorBG) + topbot2.Pastel(boxColor).PastelBg(boxColorBG) + "╝".Pastel(boxColor).PastelBg(boxColorBG) + dots.Pastel(boxColor).PastelBg(boxColorBG) + "│".Pastel(boxColor).PastelBg(boxColorBG));
@@ -264,7 +276,7 @@ namespace Wizards_VS_Cyborgs
             Console.WriteLine(SquiggleLine(Console.CursorLeft));
             if (noisyBox == true)
             {
-                Console.Beep(noisyPitch, noisyDuration);
+                Beep(noisyPitch, noisyDuration);
                 noisyPitch += noisyPitchMod;
             }
             Console.Write(SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill) + "╞════╩".Pastel(boxColor).PastelBg(boxColorBG) + topbot2.Pastel(boxColor).PastelBg(boxColorBG) + bottomline.Pastel(boxColor).PastelBg(boxColorBG) + "═╡".Pastel(boxColor).PastelBg(boxColorBG));

@@ -19,6 +19,10 @@ namespace Wizards_VS_Cyborgs {
         public int attack = 0;
 
         public bool dead = false;
+        public bool silenced = false;
+
+        public string resistance;
+        public string weakness;
 
         public string description = "";
         public string action = "";
@@ -36,6 +40,13 @@ namespace Wizards_VS_Cyborgs {
             }
             else {
                 dead = false;
+            }
+        }
+
+        public void DamageMagic(int amount) {
+            mp -= amount;
+            if (mp < 0) {
+                mp = 0;
             }
         }
 

@@ -10,7 +10,7 @@ namespace Wizards_VS_Cyborgs {
         private const int MINIMIZE = 6;
         private const int RESTORE = 9;
 
-        static IntPtr ThisConsole = GetConsoleWindow();
+        static IntPtr ThisConsole = OperatingSystem.IsWindows() ? GetConsoleWindow() : IntPtr.Zero;
 
         [DllImport("kernel32.dll", ExactSpelling = true)]
         private static extern IntPtr GetConsoleWindow();
@@ -19,10 +19,12 @@ namespace Wizards_VS_Cyborgs {
         private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
 
         static void Main(string[] args) {
-            ShowWindow(ThisConsole, 3);
+            if (OperatingSystem.IsWindows()) {
+                ShowWindow(ThisConsole, 3);
+            }
 
             Console.OutputEncoding = Encoding.ASCII;
-            Console.OutputEncoding = Encoding.Unicode;
+            Console.OutputEncoding = Encoding.UTF8;
             Console.BackgroundColor = ConsoleColor.DarkRed;
             Console.Clear();
             Console.ForegroundColor = ConsoleColor.White;

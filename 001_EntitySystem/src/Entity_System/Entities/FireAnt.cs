@@ -1,8 +1,8 @@
-using Mages_vs_Mutants.Items.Potions;
-using Mages_vs_Mutants.Items;
+using Wizards_VS_Cyborgs.Items.Potions;
+using Wizards_VS_Cyborgs.Items;
 using System;
 
-namespace Mages_vs_Mutants.Entities
+namespace Wizards_VS_Cyborgs.Entities
 {
     class FireAnt : Entity
     {

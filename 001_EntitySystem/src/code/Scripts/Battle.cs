@@ -1,4 +1,4 @@
-namespace Mages_vs_Mutants
+namespace Wizards_VS_Cyborgs
 {
     class Battle
     {

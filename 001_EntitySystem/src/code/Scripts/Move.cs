@@ -1,6 +1,6 @@
 using System;
 
-namespace Mages_vs_Mutants
+namespace Wizards_VS_Cyborgs
 {
     class Move
     {

@@ -13,7 +13,7 @@ namespace Wizards_VS_Cyborgs.Moves
 
         public override void Effect(Entity entity, Entity target)
         {
-            DealDamage(target, damage);
+            DealDamage(entity, target, damage, damageMagic);
         }
     }
 }
