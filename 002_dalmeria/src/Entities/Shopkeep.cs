@@ -73,7 +73,7 @@ namespace Wizards_VS_Cyborgs.Entities {
                 Display.WriteBox("");
                 int index3 = 1;
                 foreach (ItemStack iStack in store) {
-                    Display.WriteBoxOption(index3.ToString(), iStack.items[0].type+new string(' ', 15-iStack.items[0].type.Length)+iStack.amount+"x ₵"+(iStack.items[0].buyValue - (iStack.items[0].buyValue - (Math.Ceiling((double)iStack.items[0].sellValue * (double)bonus) / 100))).ToString());
+                    Display.WriteBoxOption(index3.ToString(), iStack.items[0].type+new string(' ', 15-iStack.items[0].type.Length)+iStack.amount+"x ₵"+(iStack.items[0].buyValue - (Math.Ceiling((double)iStack.items[0].sellValue * (double)bonus) / 100)).ToString());
                     index3++;
                 }
                 Display.WriteBoxOption(index3.ToString(), "Cancel");
@@ -90,7 +90,6 @@ namespace Wizards_VS_Cyborgs.Entities {
                                 inventory.Move(item, inventory, Game.player.inventory);
                                 Game.player.coins -= item.buyValue - (int)Math.Ceiling((double)item.sellValue * (double)bonus)/100;
                             }
-                            Game.player.coins -= item.buyValue;
                         }
                     } else if (num3 >= 0 && num3 < store.Count) {
                         ItemStack stack = store[num3];

@@ -14,7 +14,6 @@ namespace Wizards_VS_Cyborgs.Moves
         public override void Effect(Entity entity, Entity target)
         {
             DealDamage(entity, target, damage, damageMagic);
-            Game.player.mp -= mpCost;
         }
     }
 }

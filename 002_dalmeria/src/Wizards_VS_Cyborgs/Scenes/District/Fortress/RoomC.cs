@@ -5,7 +5,7 @@ namespace Wizards_VS_Cyborgs.Scenes.District.Fortress
     {
         Path roomD = new Path("District.Fortress.RoomD");
         Path bridge = new Path("District.Fortress.Bridge");
-        Entities.RoboAnt ant = new Entities.RoboAnt();
+        Entities.FireAnt ant = new Entities.FireAnt();
 
         public RoomC()
         {
