@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 using Wizards_VS_Cyborgs;
 using Wizards_VS_Cyborgs.Entities;
@@ -186,6 +188,21 @@ public class GameTests
         Assert.Equal(Game.player.maxmp, Game.player.mp);
     }
 
+    // the shopkeep's reply to each line of talk
+    private static readonly Dictionary<string, string> Replies = new Dictionary<string, string>
+    {
+        ["I like your sweater"] = "Thanks, my gran knitted it",
+        ["This place is well organized"] = "I do my best to keep things sorted",
+        ["Doesn't the store seem busy today?"] = "Business has been steady.",
+        ["I smell cookies!"] = "Theres some baking in the oven in the back room.",
+        ["You wanna do something later?"] = "Sure, meet me behind the store at 5",
+        ["Nice hat bro"] = "I hate this hat, they make me wear it. Also, I'm a woman.",
+        ["How is your mother?"] = "Dead. *sobs*",
+        ["Do you accept Visa"] = "This is an alien planet. Whats a Visa?",
+        ["Do you enjoy working here?"] = "I really, really don't. They won't let me leave until they find someone to replace me.",
+        ["Your my favorite"] = "You're**, weirdo"
+    };
+
     [Fact]
     public void Shop_buys_sells_haggles_and_walks_away()
     {
@@ -195,14 +212,22 @@ public class GameTests
         Assert.Equal(0, Game.player.coins);
         Assert.DoesNotContain(Game.player.inventory.items, item => item.type == "Magic Potion");
 
-        // buy 2 Magic Potions, sell 1 back (the Totem from the Magic Room is the first stack), haggle with the first line, walk away
+        // buy 2 Magic Potions, sell 1 back (the Totem from the Magic Room is the first stack), haggle with lines 1, 3 and 5 three times, walk away
         Game.player.coins = 100;
-        screen = Play("1\n2\n2\n2\n2\n1\n3\n1\n\n4\n", () => Game.LoadScene("District.TownB0"), true);
+        int[] picks = { 1, 3, 5, 1, 3, 5, 1, 3, 5 };
+        string haggles = string.Concat(picks.Select(pick => "3\n" + pick + "\n\n"));
+        screen = Play("1\n2\n2\n2\n2\n1\n" + haggles + "4\n", () => Game.LoadScene("District.TownB0"), true);
 
         Assert.Equal(100 - 2 * 30 + 25, Game.player.coins);
         Assert.Single(Game.player.inventory.items, item => item.type == "Magic Potion");
-        Assert.True(screen.Contains("Thanks, my gran knitted it") || screen.Contains("I hate this hat"));
         Assert.Contains("in the General Goods store.", screen);
+        // each reply belongs to the line shown under the picked number (long replies wrap: their start is enough)
+        string[] talks = Regex.Replace(screen, "\u001b\\[[0-9;]*m", "").Split("What do you want to talk about?");
+        for (int k = 0; k < picks.Length; k++)
+        {
+            string line = Regex.Match(talks[k + 1], @"\[" + picks[k] + @"\] (.+?) +│").Groups[1].Value;
+            Assert.Contains(Replies[line].Substring(0, 12), talks[k + 1]);
+        }
     }
 
     [Fact]

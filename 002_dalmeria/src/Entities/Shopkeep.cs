@@ -188,6 +188,7 @@ namespace Wizards_VS_Cyborgs.Entities {
                 Random r = new Random();
                 int i = 1;
                 bool[] haggle = new bool[6];
+                int[] line = new int[6];
                 int x = r.Next(5);
                 Talk(); // Recursive Function
                 Display.BoxFooter();
@@ -201,14 +202,14 @@ namespace Wizards_VS_Cyborgs.Entities {
                         Display.Clear();
                         Display.boxColor = "#ff9900";
                         Display.boxWidth = 40;
-                        Display.MiniBox(complimentResponses[choice - 1]);
+                        Display.MiniBox(complimentResponses[line[choice]]);
                         Display.BoxFooter();
                     } else {
                         bonus -= 1;
                         Display.Clear();
                         Display.boxColor = "#ff9900";
                         Display.boxWidth = 40;
-                        Display.MiniBox(insultResponses[choice - 1]);
+                        Display.MiniBox(insultResponses[line[choice]]);
                         Display.BoxFooter();
                     }
                 }
@@ -221,9 +222,11 @@ namespace Wizards_VS_Cyborgs.Entities {
                         int rand = r.Next(5);
                         Display.WriteBoxOption(i.ToString(), compliments[rand]);
                         haggle[i] = true;
+                        line[i] = rand;
                         i = i + 1;
                     } else { 
-                        Display.WriteBoxOption(i.ToString(), insults[r.Next(5)]);
+                        line[i] = r.Next(5);
+                        Display.WriteBoxOption(i.ToString(), insults[line[i]]);
                         haggle[i] = false;
                         i = i + 1;
                     }
