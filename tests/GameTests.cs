@@ -136,6 +136,8 @@ public class GameTests
         coat.Add(new HealthPotion(25));
         Assert.Contains("How many?", Play("3\n1\n2\n5\n", coat.Browse));
         Assert.Empty(coat.items);
+        // tossing from an empty coat shows the menu again, and its exit ends the browse
+        Assert.Contains("There is nothing stored.", Play("3\n\n5\n", coat.Browse));
 
         Play("4\n1\n5\n", coat.Browse);
         Assert.False(Game.muted);
@@ -162,6 +164,9 @@ public class GameTests
         Assert.Empty(box.inventory.items);
         Assert.Equal(3, Game.player.inventory.items.Count(item => item.type == "Health Potion"));
         Assert.Equal(2, Game.player.inventory.items.Count(item => item.type == "Magic Potion"));
+
+        // taking from the empty box shows the menu again, and walking away ends it
+        Assert.Contains("nothing", Play("\n1\n\n4\n", box.Use));
     }
 
     [Fact]
@@ -228,6 +233,15 @@ public class GameTests
             string line = Regex.Match(talks[k + 1], @"\[" + picks[k] + @"\] (.+?) +│").Groups[1].Value;
             Assert.Contains(Replies[line].Substring(0, 12), talks[k + 1]);
         }
+
+        // 40 coins buy one of the two Magic Potions asked for
+        Game.player.coins = 40;
+        Play("1\n2\n2\n4\n", () => Game.LoadScene("District.TownB0"), true);
+        Assert.Equal(10, Game.player.coins);
+
+        // selling from an empty coat shows the shop again, and walking away ends it
+        Game.player.inventory.items.Clear();
+        Assert.Contains("nothing", Play("2\n\n4\n", () => Game.LoadScene("District.TownB0"), true));
     }
 
     [Fact]

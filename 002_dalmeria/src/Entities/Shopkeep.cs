@@ -108,7 +108,7 @@ namespace Wizards_VS_Cyborgs.Entities {
                         }
                                 
                         foreach (Item item in inventory.items.ToArray()) {
-                            if (amount3 > 0 && item.type == stack.items[0].type) {
+                            if (amount3 > 0 && item.type == stack.items[0].type && Game.player.coins >= item.buyValue) {
                                 inventory.Move(item, inventory, Game.player.inventory);
                                 amount3--;
                                 Game.player.coins -= item.buyValue;
@@ -129,6 +129,7 @@ namespace Wizards_VS_Cyborgs.Entities {
                     Display.Break();
                     
                     Shop();
+                    return;
                 }
                         
                 Display.Clear();

@@ -84,6 +84,7 @@ namespace Wizards_VS_Cyborgs.Items {
                             Display.Break();
             
                             Open();
+                            return;
                         }
                         
                         Display.Clear();
@@ -149,6 +150,7 @@ namespace Wizards_VS_Cyborgs.Items {
                             Display.Break();
             
                             Open();
+                            return;
                         }
                         
                         Display.Clear();
@@ -204,6 +206,7 @@ namespace Wizards_VS_Cyborgs.Items {
                             Display.Break();
             
                             Open();
+                            return;
                         }
                         
                         Display.Clear();

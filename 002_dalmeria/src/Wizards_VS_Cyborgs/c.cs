@@ -247,6 +247,7 @@ namespace Wizards_VS_Cyborgs
                     Display.MiniBox("There is nothing stored.");
                     Display.Break();
                     Browse();
+                    return;
                 }
 
                 Display.backgroundColor = ConsoleColor.Cyan;
