@@ -71,18 +71,18 @@ namespace Wizards_VS_Cyborgs.Entities {
                 Display.WriteBox(Game.player.name + "'s coins: ₵"+Game.player.coins.ToString());
                 Display.WriteBox("What do you want to buy?");
                 Display.WriteBox("");
-                int index3 = 1;
+                int index = 1;
                 foreach (ItemStack iStack in store) {
-                    Display.WriteBoxOption(index3.ToString(), iStack.items[0].type+new string(' ', 15-iStack.items[0].type.Length)+iStack.amount+"x ₵"+(iStack.items[0].buyValue - (Math.Ceiling((double)iStack.items[0].sellValue * (double)bonus) / 100)).ToString());
-                    index3++;
+                    Display.WriteBoxOption(index.ToString(), iStack.items[0].type+new string(' ', 15-iStack.items[0].type.Length)+iStack.amount+"x ₵"+(iStack.items[0].buyValue - (Math.Ceiling((double)iStack.items[0].sellValue * (double)bonus) / 100)).ToString());
+                    index++;
                 }
-                Display.WriteBoxOption(index3.ToString(), "Cancel");
+                Display.WriteBoxOption(index.ToString(), "Cancel");
                 Display.BoxFooter();
                 res = Display.GetInput();
-                if (res != index3.ToString()) {
-                    int num3 = -1;
-                    int.TryParse(res, out num3);
-                    num3--;
+                if (res != index.ToString()) {
+                    int choiceIndex = -1;
+                    int.TryParse(res, out choiceIndex);
+                    choiceIndex--;
                             
                     if (res == "") {
                         foreach (Item item in inventory.items.ToArray()) {
@@ -91,26 +91,26 @@ namespace Wizards_VS_Cyborgs.Entities {
                                 Game.player.coins -= item.buyValue - (int)Math.Ceiling((double)item.sellValue * (double)bonus)/100;
                             }
                         }
-                    } else if (num3 >= 0 && num3 < store.Count) {
-                        ItemStack stack = store[num3];
+                    } else if (choiceIndex >= 0 && choiceIndex < store.Count) {
+                        ItemStack stack = store[choiceIndex];
                     
-                        int amount3 = 0;
+                        int amount = 0;
                         if (stack.amount == 1)
-                            amount3 = 1;
+                            amount = 1;
                         else {
                             Display.Clear();
                             Display.boxColor = "#ff9900";
                             Display.boxWidth = 9;
                             Display.MiniBox("How many?");
-                            int.TryParse(Display.GetInput(), out amount3);
-                            if (amount3 > stack.amount)
-                                amount3 = stack.amount;
+                            int.TryParse(Display.GetInput(), out amount);
+                            if (amount > stack.amount)
+                                amount = stack.amount;
                         }
                                 
                         foreach (Item item in inventory.items.ToArray()) {
-                            if (amount3 > 0 && item.type == stack.items[0].type && Game.player.coins >= item.buyValue) {
+                            if (amount > 0 && item.type == stack.items[0].type && Game.player.coins >= item.buyValue) {
                                 inventory.Move(item, inventory, Game.player.inventory);
-                                amount3--;
+                                amount--;
                                 Game.player.coins -= item.buyValue;
                             }
                         }
@@ -138,38 +138,38 @@ namespace Wizards_VS_Cyborgs.Entities {
                 Display.boxWidth = 28;
                 Display.BoxTop();
                 Display.WriteBox("What do you want to sell?");
-                int index4 = 1;
+                int index = 1;
                 foreach (ItemStack iStack in stacks) {
-                    Display.WriteBoxOption(index4.ToString(), iStack.items[0].type+new string(' ', 21-iStack.items[0].type.Length)+iStack.amount+"x");
-                    index4++;
+                    Display.WriteBoxOption(index.ToString(), iStack.items[0].type+new string(' ', 21-iStack.items[0].type.Length)+iStack.amount+"x");
+                    index++;
                 }
-                Display.WriteBoxOption(index4.ToString(), "Cancel");
+                Display.WriteBoxOption(index.ToString(), "Cancel");
                 Display.BoxFooter();
                 res = Display.GetInput();
-                if (res != index4.ToString()) {
-                    int num4 = -1;
-                    int.TryParse(res, out num4);
-                    num4--;
-                    if (num4 >= 0 && num4 < stacks.Count) {
-                        ItemStack stack = stacks[num4];
+                if (res != index.ToString()) {
+                    int choiceIndex = -1;
+                    int.TryParse(res, out choiceIndex);
+                    choiceIndex--;
+                    if (choiceIndex >= 0 && choiceIndex < stacks.Count) {
+                        ItemStack stack = stacks[choiceIndex];
                     
-                        int amount4 = 0;
+                        int amount = 0;
                         if (stack.amount == 1)
-                            amount4 = 1;
+                            amount = 1;
                         else {
                             Display.Clear();
                             Display.boxColor = "#ff9900";
                             Display.boxWidth = 9;
                             Display.MiniBox("How many?");
-                            int.TryParse(Display.GetInput(), out amount4);
-                            if (amount4 > stack.amount)
-                                amount4 = stack.amount;
+                            int.TryParse(Display.GetInput(), out amount);
+                            if (amount > stack.amount)
+                                amount = stack.amount;
                         }
                                 
                         foreach (Item item in Game.player.inventory.items.ToArray()) {
-                            if (amount4 > 0 && item.type == stack.items[0].type) {
+                            if (amount > 0 && item.type == stack.items[0].type) {
                                 inventory.Move(item, Game.player.inventory, inventory);
-                                amount4--;
+                                amount--;
                                 Game.player.coins += item.sellValue;
                             }
                         }

@@ -94,44 +94,44 @@ namespace Wizards_VS_Cyborgs.Items {
                         Display.BoxTop();
                         Display.WriteBox("What do you want to take?");
                         Display.WriteBox("");
-                        int index5 = 1;
+                        int index = 1;
                         Display.WriteBoxOption("Enter", "Take all");
                         foreach (ItemStack iStack in store) {
-                            Display.WriteBoxOption(index5.ToString(), iStack.items[0].type+new string(' ', 18-iStack.items[0].type.Length)+iStack.amount+"x");
-                            index5++;
+                            Display.WriteBoxOption(index.ToString(), iStack.items[0].type+new string(' ', 18-iStack.items[0].type.Length)+iStack.amount+"x");
+                            index++;
                         }
-                        Display.WriteBoxOption(index5.ToString(), "Cancel");
+                        Display.WriteBoxOption(index.ToString(), "Cancel");
                         Display.BoxFooter();
                         res = Display.GetInput();
-                        if (res != index5.ToString()) {
-                            int num5 = -1;
-                            int.TryParse(res, out num5);
-                            num5--;
+                        if (res != index.ToString()) {
+                            int choiceIndex = -1;
+                            int.TryParse(res, out choiceIndex);
+                            choiceIndex--;
                             
                             if (res == "") {
                                 foreach (Item item in inventory.items.ToArray()) {
                                     inventory.Move(item, inventory, Game.player.inventory);
                                 }
-                            } else if (num5 >= 0 && num5 < store.Count) {
-                                ItemStack stack = store[num5];
+                            } else if (choiceIndex >= 0 && choiceIndex < store.Count) {
+                                ItemStack stack = store[choiceIndex];
                                 
-                                int amount1 = 0;
+                                int amount = 0;
                                 if (stack.amount == 1)
-                                    amount1 = 1;
+                                    amount = 1;
                                 else {
                                     Display.Clear();
                                     Display.boxColor = "#ff9900";
                                     Display.boxWidth = 9;
                                     Display.MiniBox("How many?");
-                                    int.TryParse(Display.GetInput(), out amount1);
-                                    if (amount1 > stack.amount)
-                                        amount1 = stack.amount;
+                                    int.TryParse(Display.GetInput(), out amount);
+                                    if (amount > stack.amount)
+                                        amount = stack.amount;
                                 }
                             
                                 foreach (Item item in inventory.items.ToArray()) {
-                                    if (amount1 > 0 && item.type == stack.items[0].type) {
+                                    if (amount > 0 && item.type == stack.items[0].type) {
                                         inventory.Move(item, inventory, Game.player.inventory);
-                                        amount1--;
+                                        amount--;
                                     }
                                 }
                             }
@@ -159,37 +159,37 @@ namespace Wizards_VS_Cyborgs.Items {
                         Display.boxWidth = 28;
                         Display.BoxTop();
                         Display.WriteBox("What do you want to deposit?");
-                        int index4 = 1;
+                        int index = 1;
                         foreach (ItemStack iStack in stacks) {
-                            Display.WriteBoxOption(index4.ToString(), iStack.items[0].type+new string(' ', 21-iStack.items[0].type.Length)+iStack.amount+"x");
-                            index4++;
+                            Display.WriteBoxOption(index.ToString(), iStack.items[0].type+new string(' ', 21-iStack.items[0].type.Length)+iStack.amount+"x");
+                            index++;
                         }
-                        Display.WriteBoxOption(index4.ToString(), "Cancel");
+                        Display.WriteBoxOption(index.ToString(), "Cancel");
                         Display.BoxFooter();
                         res = Display.GetInput();
-                        if (res != index4.ToString()) {
-                            int num4 = -1;
-                            int.TryParse(res, out num4);
-                            num4--;
-                            if (num4 >= 0 && num4 < stacks.Count) {
-                                ItemStack stack = stacks[num4];
+                        if (res != index.ToString()) {
+                            int choiceIndex = -1;
+                            int.TryParse(res, out choiceIndex);
+                            choiceIndex--;
+                            if (choiceIndex >= 0 && choiceIndex < stacks.Count) {
+                                ItemStack stack = stacks[choiceIndex];
                 
-                                int amount2 = 0;
+                                int amount = 0;
                                 if (stack.amount == 1)
-                                    amount2 = 1;
+                                    amount = 1;
                                 else {
                                     Display.boxColor = "#ff9900";
                                     Display.boxWidth = 9;
                                     Display.MiniBox("How many?");
-                                    int.TryParse(Display.GetInput(), out amount2);
-                                    if (amount2 > stack.amount)
-                                        amount2 = stack.amount;
+                                    int.TryParse(Display.GetInput(), out amount);
+                                    if (amount > stack.amount)
+                                        amount = stack.amount;
                                 }
                             
                                 foreach (Item item in Game.player.inventory.items.ToArray()) {
-                                    if (amount2 > 0 && item.type == stack.items[0].type) {
+                                    if (amount > 0 && item.type == stack.items[0].type) {
                                         inventory.Move(item, Game.player.inventory, inventory);
-                                        amount2--;
+                                        amount--;
                                     }
                                 }
                             }
@@ -215,37 +215,37 @@ namespace Wizards_VS_Cyborgs.Items {
                         Display.boxWidth = 30;
                         Display.BoxTop();
                         Display.WriteBox("What do you want to toss away?");
-                        int index5 = 1;
+                        int index = 1;
                         foreach (ItemStack iStack in store) {
-                            Display.WriteBoxOption(index5.ToString(), iStack.items[0].type+new string(' ', 23-iStack.items[0].type.Length)+iStack.amount+"x");
-                            index5++;
+                            Display.WriteBoxOption(index.ToString(), iStack.items[0].type+new string(' ', 23-iStack.items[0].type.Length)+iStack.amount+"x");
+                            index++;
                         }
-                        Display.WriteBoxOption(index5.ToString(), "Cancel");
+                        Display.WriteBoxOption(index.ToString(), "Cancel");
                         Display.BoxFooter();
                         res = Display.GetInput();
-                        if (res != index5.ToString()) {
-                            int num5 = -1;
-                            int.TryParse(res, out num5);
-                            num5--;
-                            if (num5 >= 0 && num5 < store.Count) {
-                                ItemStack stack = store[num5];
+                        if (res != index.ToString()) {
+                            int choiceIndex = -1;
+                            int.TryParse(res, out choiceIndex);
+                            choiceIndex--;
+                            if (choiceIndex >= 0 && choiceIndex < store.Count) {
+                                ItemStack stack = store[choiceIndex];
                 
-                                int amount1 = 0;
+                                int amount = 0;
                                 if (stack.amount == 1)
-                                    amount1 = 1;
+                                    amount = 1;
                                 else {
                                     Display.boxColor = "#ff9900";
                                     Display.boxWidth = 9;
                                     Display.MiniBox("How many?");
-                                    int.TryParse(Display.GetInput(), out amount1);
-                                    if (amount1 > stack.amount)
-                                        amount1 = stack.amount;
+                                    int.TryParse(Display.GetInput(), out amount);
+                                    if (amount > stack.amount)
+                                        amount = stack.amount;
                                 }
                             
                                 foreach (Item item in inventory.items.ToArray()) {
-                                    if (amount1 > 0 && item.type == stack.items[0].type) {
+                                    if (amount > 0 && item.type == stack.items[0].type) {
                                         inventory.Delete(item);
-                                        amount1--;
+                                        amount--;
                                     }
                                 }
                             }
