@@ -106,7 +106,7 @@ namespace Wizards_VS_Cyborgs
             Console.Write($"{" to continue.".Pastel("#000000").PastelBg(boxColorBG)}");
             Console.WriteLine($"{" ╳  ╳".Pastel("#b36b00").PastelBg(boxColorBG)}");
             Console.WriteLine($"{"  ╲╱ ╲__________________________╱ ╲╱".Pastel("#b36b00").PastelBg(boxColorBG)}");
-            string x = Console.ReadLine();
+            Console.ReadLine();
             Console.BackgroundColor = ConsoleColor.DarkRed;
             Console.Clear();
         }

@@ -109,7 +109,7 @@ namespace Wizards_VS_Cyborgs
             Console.Write("[ENTER]");
             Console.ForegroundColor = black;
             Console.WriteLine(" to continue.");
-            string cont = Console.ReadLine();
+            Console.ReadLine();
             Console.Clear();
             Console.BackgroundColor = ConsoleColor.DarkRed;
         }
@@ -247,8 +247,7 @@ namespace Wizards_VS_Cyborgs
         static string foot = "╰────────────╰────────────╰────────────╰────────────╰────────────╰──╯";
         internal static void Draw(int y, bool indent, string cap)
         {
-            double by5 = y / 5;
-            int row = Convert.ToInt32(Math.Round(by5, 0));
+            int row = y / 5;
             if (indent)
             {
                 Console.Write(" ");

@@ -80,7 +80,6 @@ namespace Wizards_VS_Cyborgs
                     }
                     else
                     {
-                        successfulAction = successfulAction;
                         Display.boxWidth = 40;
                     }
                     Display.MiniBox(successfulAction);

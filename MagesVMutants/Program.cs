@@ -20,10 +20,9 @@ namespace Wizards_VS_Cyborgs {
 
         static void Main(string[] args) {
             if (OperatingSystem.IsWindows()) {
-                ShowWindow(ThisConsole, 3);
+                ShowWindow(ThisConsole, MAXIMIZE);
             }
 
-            Console.OutputEncoding = Encoding.ASCII;
             Console.OutputEncoding = Encoding.UTF8;
             Console.BackgroundColor = ConsoleColor.DarkRed;
             Console.Clear();

@@ -73,7 +73,7 @@ namespace Wizards_VS_Cyborgs.Entities {
                 Display.WriteBox("");
                 int index = 1;
                 foreach (ItemStack iStack in store) {
-                    Display.WriteBoxOption(index.ToString(), iStack.items[0].type+new string(' ', 15-iStack.items[0].type.Length)+iStack.amount+"x ₵"+(iStack.items[0].buyValue - (Math.Ceiling((double)iStack.items[0].sellValue * (double)bonus) / 100)).ToString());
+                    Display.WriteBoxOption(index.ToString(), iStack.items[0].type+new string(' ', 15-iStack.items[0].type.Length)+iStack.amount+"x ₵"+(iStack.items[0].buyValue - (Math.Ceiling((double)iStack.items[0].sellValue * bonus) / 100)).ToString());
                     index++;
                 }
                 Display.WriteBoxOption(index.ToString(), "Cancel");
@@ -88,7 +88,7 @@ namespace Wizards_VS_Cyborgs.Entities {
                         foreach (Item item in inventory.items.ToArray()) {
                             if (Game.player.coins > item.buyValue) {
                                 inventory.Move(item, inventory, Game.player.inventory);
-                                Game.player.coins -= item.buyValue - (int)Math.Ceiling((double)item.sellValue * (double)bonus)/100;
+                                Game.player.coins -= item.buyValue - (int)Math.Ceiling((double)item.sellValue * bonus)/100;
                             }
                         }
                     } else if (choiceIndex >= 0 && choiceIndex < store.Count) {
