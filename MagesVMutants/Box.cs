@@ -365,8 +365,8 @@ namespace Wizards_VS_Cyborgs
                 noisyPitch += noisyPitchMod;
             }
             // generates the first empty row of the box
-            string header4 = new string(' ', boxWidth);
-            Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"│  ".Pastel(boxColor).PastelBg(boxColorBG)}{header4.Pastel(boxColor).PastelBg(boxColorBG)}{"│".Pastel(boxColor).PastelBg(boxColorBG)}{"  ".PastelBg(backgroundFill)}");
+            string fillString = new string(' ', boxWidth);
+            Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"│  ".Pastel(boxColor).PastelBg(boxColorBG)}{fillString.Pastel(boxColor).PastelBg(boxColorBG)}{"│".Pastel(boxColor).PastelBg(boxColorBG)}{"  ".PastelBg(backgroundFill)}");
             Console.WriteLine($"{SquiggleLine(Console.CursorLeft).Pastel(backgroundLine).PastelBg(backgroundFill)}");
             if (noisyBox == true)
             {
@@ -442,8 +442,8 @@ namespace Wizards_VS_Cyborgs
             }
 
             // ends off the bottom off the box
-            string shadow2 = new string('▒', boxWidth);
-            Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"  ▒▒".Pastel(boxColorShadow).PastelBg(backgroundFill)}{shadow2.Pastel(boxColorShadow).PastelBg(backgroundFill)}{"▒ ".Pastel(boxColorShadow).PastelBg(backgroundFill)}");
+            string shadow = new string('▒', boxWidth);
+            Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"  ▒▒".Pastel(boxColorShadow).PastelBg(backgroundFill)}{shadow.Pastel(boxColorShadow).PastelBg(backgroundFill)}{"▒ ".Pastel(boxColorShadow).PastelBg(backgroundFill)}");
             Console.WriteLine($"{SquiggleLine(Console.CursorLeft).Pastel(backgroundLine).PastelBg(backgroundFill)}");
             if (noisyBox == true)
             {
@@ -601,10 +601,10 @@ namespace Wizards_VS_Cyborgs
             if (text1.Length <= boxWidth)
             {
                 // draws left side of box, the text, the fill and the right side of box.
-                string header4 = new string(' ', boxWidth - text1.Length);
+                string fillString = new string(' ', boxWidth - text1.Length);
                 Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"│ ".Pastel(boxColor).PastelBg(boxColorBG)}");
                 Console.Write($"{text1.Pastel(boxColorText).PastelBg(boxColorBG)}");
-                Console.Write($"{header4.PastelBg(boxColorBG)}{$" │".Pastel(boxColor).PastelBg(boxColorBG)}");
+                Console.Write($"{fillString.PastelBg(boxColorBG)}{" │".Pastel(boxColor).PastelBg(boxColorBG)}");
                 Console.Write($"{"▒ ".Pastel(boxColorShadow).PastelBg(backgroundFill)}");
                 if (noisyBox == true)
                 {

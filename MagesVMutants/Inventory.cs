@@ -21,15 +21,15 @@ namespace Wizards_VS_Cyborgs
 
         public void Delete(Item item) //Literally removes memory of the given item
         {
-            var itemID = this.items.Single(r => r.id == item.id);
-            this.items.Remove(itemID);
+            var storedItem = this.items.Single(r => r.id == item.id);
+            this.items.Remove(storedItem);
         }
 
         public void Move(Item item, Inventory giver, Inventory receiver)
         {
             receiver.Add(item);
-            var itemID = giver.items.Single(r => r.id == item.id);
-            giver.items.Remove(itemID);
+            var storedItem = giver.items.Single(r => r.id == item.id);
+            giver.items.Remove(storedItem);
         }
 
         public void Empty()
