@@ -274,21 +274,21 @@ namespace Wizards_VS_Cyborgs
             Console.WriteLine($"{"║".Pastel(backgroundLine).PastelBg(backgroundFill)}{Repeat("╰╮", Console.WindowWidth / 2 - 2).Pastel(backgroundLine).PastelBg(backgroundFill)}{"╰╢".Pastel(backgroundLine).PastelBg(backgroundFill)}");
             if (noisyBox == true)
             {
-                Console.Beep(noisyPitch, noisyDuration);
+                Display.Beep(noisyPitch, noisyDuration);
                 noisyPitch += noisyPitchMod;
             }
             Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"┌─".Pastel(boxColor).PastelBg(boxColorBG)}{line.Pastel(boxColor).PastelBg(boxColorBG)}{"─┐".Pastel(boxColor).PastelBg(boxColorBG)}{"  ".Pastel(backgroundLine).PastelBg(backgroundFill)}");
             Console.WriteLine(SquiggleLine(Console.CursorLeft));
             if (noisyBox == true)
             {
-                Console.Beep(noisyPitch, noisyDuration);
+                Display.Beep(noisyPitch, noisyDuration);
                 noisyPitch += noisyPitchMod;
             }
             Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"│  ╔══".Pastel(boxColor).PastelBg(boxColorBG)}{header.Pastel(boxColor).PastelBg(boxColorBG)}{"╗".Pastel(boxColor).PastelBg(boxColorBG)}{header3.Pastel(boxColor).PastelBg(boxColorBG)}{"│".Pastel(boxColor).PastelBg(boxColorBG)}{"  ".Pastel(backgroundLine).PastelBg(backgroundFill)}");
             Console.WriteLine(SquiggleLine(Console.CursorLeft));
             if (noisyBox == true)
             {
-                Console.Beep(noisyPitch, noisyDuration);
+                Display.Beep(noisyPitch, noisyDuration);
                 noisyPitch += noisyPitchMod;
             }
             Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"│  ║ ".Pastel(boxColor).PastelBg(boxColorBG)}");
@@ -299,7 +299,7 @@ namespace Wizards_VS_Cyborgs
             Console.WriteLine(SquiggleLine(Console.CursorLeft));
             if (noisyBox == true)
             {
-                Console.Beep(noisyPitch, noisyDuration);
+                Display.Beep(noisyPitch, noisyDuration);
                 noisyPitch += noisyPitchMod;
             }
             Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"│  ╚═╦".Pastel(boxColor).PastelBg(boxColorBG)}{header.Pastel(boxColor).PastelBg(boxColorBG)}{"╝".Pastel(boxColor).PastelBg(boxColorBG)}{header3.Pastel(boxColor).PastelBg(boxColorBG)}{"│".Pastel(boxColor).PastelBg(boxColorBG)}");
@@ -308,7 +308,7 @@ namespace Wizards_VS_Cyborgs
             Console.WriteLine(SquiggleLine(Console.CursorLeft));
             if (noisyBox == true)
             {
-                Console.Beep(noisyPitch, noisyDuration);
+                Display.Beep(noisyPitch, noisyDuration);
                 noisyPitch += noisyPitchMod;
             }
             Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"╞════╩".Pastel(boxColor).PastelBg(boxColorBG)}{header.Pastel(boxColor).PastelBg(boxColorBG)}{header2.Pastel(boxColor).PastelBg(boxColorBG)}{"═╡".Pastel(boxColor).PastelBg(boxColorBG)}");
@@ -641,7 +641,7 @@ namespace Wizards_VS_Cyborgs
             Console.Write($"{SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill)}{"│ ".Pastel(boxColor).PastelBg(boxColorBG)}");
             // writes command bracket text '[ character(s)]' 
             Console.Write($"{"[".Pastel(optionColor).PastelBg(boxColorBG)}{key.ToUpper().Pastel(optionColor).PastelBg(boxColorBG)}{"] ".Pastel(optionColor).PastelBg(boxColorBG)}");
-            string fillString = new string(' ', System.Math.Abs(boxWidth - write.Length));
+            string fillString = new string(' ', System.Math.Max(0, boxWidth - write.Length));
             Console.Write($"{text.Pastel(boxColorText).PastelBg(boxColorBG)}");
             Console.Write($"{fillString.PastelBg(boxColorBG)}{" │".Pastel(boxColor).PastelBg(boxColorBG)}");
             Console.Write($"{"▒ ".Pastel(boxColorShadow).PastelBg(backgroundFill)}");

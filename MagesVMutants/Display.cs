@@ -57,7 +57,7 @@ namespace Wizards_VS_Cyborgs
 
         public static void WriteDialogue(string name, string text)
         {
-            Console.Write(name.ToUpper() + ": ".Pastel(dialogueColor));
+            Console.Write((name.ToUpper() + ": ").Pastel(dialogueColor));
             Console.WriteLine(text.Pastel(defaultColor));
         }
 
@@ -365,7 +365,7 @@ namespace Wizards_VS_Cyborgs
             string line = "[" + key.ToUpper() + "] " + text;
             Console.Write(SquiggleTab().Pastel(backgroundLine).PastelBg(backgroundFill) + "│ ".Pastel(boxColor).PastelBg(boxColorBG));
             Console.Write("[".Pastel(optionColor).PastelBg(boxColorBG) + key.ToUpper().Pastel(optionColor).PastelBg(boxColorBG) + "] ".Pastel(optionColor).PastelBg(boxColorBG));
-            string dots = new string(' ', Math.Abs(boxWidth - line.Length));
+            string dots = new string(' ', Math.Max(0, boxWidth - line.Length));
             Console.Write(text.Pastel(boxColorText).PastelBg(boxColorBG));
             Console.Write(dots.PastelBg(boxColorBG) + " │".Pastel(boxColor).PastelBg(boxColorBG));
             Console.Write("▒ ".Pastel(boxColorShadow).PastelBg(backgroundFill));
@@ -485,6 +485,12 @@ namespace Wizards_VS_Cyborgs
 
         private static void SpaceLoop(string textInput)
         {
+            if (count < 0 && boxWidth > 0)
+            {
+                WriteBox(textInput.Substring(0, boxWidth));
+                WriteBox(textInput.Substring(boxWidth));
+                return;
+            }
             char test = textInput[count];
             if (test == ' ')
             {

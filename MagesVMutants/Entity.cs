@@ -55,6 +55,7 @@ namespace Wizards_VS_Cyborgs {
                 return 0;
             }
             else if (hp + points >= maxhp) {
+                points = maxhp - hp;
                 hp = maxhp;
                 return points;
             }
@@ -69,6 +70,7 @@ namespace Wizards_VS_Cyborgs {
                 return 0;
             }
             else if (mp + points >= maxmp) {
+                points = maxmp - mp;
                 mp = maxmp;
                 return points;
             }

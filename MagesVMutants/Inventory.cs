@@ -100,6 +100,8 @@ namespace Wizards_VS_Cyborgs
                     Display.boxWidth = 18;
                     Display.MiniBox("You have no items.");
                     Display.Break();
+                    Browse();
+                    return;
                 }
 
                 //Item stat block
@@ -186,6 +188,8 @@ namespace Wizards_VS_Cyborgs
                     Display.boxWidth = 24;
                     Display.MiniBox("There is nothing stored.");
                     Display.Break();
+                    Browse();
+                    return;
                 }
 
                 Display.backgroundColor = ConsoleColor.Cyan;

@@ -34,70 +34,73 @@ namespace Wizards_VS_Cyborgs
 
         public void Intro()
         {
-            //Set Width
-            Display.boxWidth = width;
-
-            //Print Display
-            Display.BoxHeader(this.title);
-
-            //Print Player Action & Description
-            if(this.playerAction != null)
+            while (true)
             {
-                Display.WriteBox(Game.player.name + " " + this.playerAction + " " + this.description);
-            }
-            else
-            {
-                Display.WriteBox(this.description);
-            }
+                //Set Width
+                Display.boxWidth = width;
 
-            //Print possible paths
-            if (paths.Count > 0)
-            {
-                string pathDescriptions = "";
-                Display.WriteBox("");
-                foreach (Path path in paths)
+                //Print Display
+                Display.BoxHeader(this.title);
+
+                //Print Player Action & Description
+                if(this.playerAction != null)
                 {
-                    if (path.description != null && path.description != "")
-                    {
-                        pathDescriptions += path.description + " ";
-                    }
+                    Display.WriteBox(Game.player.name + " " + this.playerAction + " " + this.description);
                 }
-                Display.WriteBox(pathDescriptions);
-            }
-
-            //Print Entities
-            if (this.entities.Count > 0)
-            {
-                string entityDescriptions = "";
-                Display.WriteBox("");
-                foreach (Entity entity in entities)
+                else
                 {
-                    if (entity.description != null && entity.description != "")
-                    {
-                        entityDescriptions += entity.description + " ";
-                    }
+                    Display.WriteBox(this.description);
                 }
-                Display.WriteBox(entityDescriptions);
-            }
 
-            //Print Items
-            if (this.items.Count > 0)
-            {
-                string itemDescriptions = "";
-                Display.WriteBox("");
-                foreach (Item item in items)
+                //Print possible paths
+                if (paths.Count > 0)
                 {
-                    if (item.description != null && item.description != "")
+                    string pathDescriptions = "";
+                    Display.WriteBox("");
+                    foreach (Path path in paths)
                     {
-                        itemDescriptions += item.description + " ";
+                        if (path.description != null && path.description != "")
+                        {
+                            pathDescriptions += path.description + " ";
+                        }
                     }
+                    Display.WriteBox(pathDescriptions);
                 }
-                Display.WriteBox(itemDescriptions);
+
+                //Print Entities
+                if (this.entities.Count > 0)
+                {
+                    string entityDescriptions = "";
+                    Display.WriteBox("");
+                    foreach (Entity entity in entities)
+                    {
+                        if (entity.description != null && entity.description != "")
+                        {
+                            entityDescriptions += entity.description + " ";
+                        }
+                    }
+                    Display.WriteBox(entityDescriptions);
+                }
+
+                //Print Items
+                if (this.items.Count > 0)
+                {
+                    string itemDescriptions = "";
+                    Display.WriteBox("");
+                    foreach (Item item in items)
+                    {
+                        if (item.description != null && item.description != "")
+                        {
+                            itemDescriptions += item.description + " ";
+                        }
+                    }
+                    Display.WriteBox(itemDescriptions);
+                }
+
+                Display.WriteBox("");
+
+                ListChoices();
             }
-
-            Display.WriteBox("");
-
-            ListChoices();
         }
 
         public void ListChoices()
@@ -167,25 +170,21 @@ namespace Wizards_VS_Cyborgs
                     Display.BoxFooter();
                 }
                 Display.Break();
-                this.Intro();
             }else if(key > paths.Count() && key <= (paths.Count() + entities.Count()))
             {
                 Display.Clear();
                 entities[key - paths.Count() - 1].Talk();
                 Display.Break();
-                this.Intro();
             }else if(key > (paths.Count() + entities.Count()) && key <= (paths.Count + entities.Count() + items.Count()))
             {
                 Display.Clear();
                 items[key - paths.Count() - entities.Count() - 1].Inspect();
                 Display.Break();
-                this.Intro();
             }else
             {
                 
             }
             Display.Clear();
-            this.Intro();
         }
 
         public void AddEntity(Entity entity)

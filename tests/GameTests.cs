@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using Xunit;
 using Wizards_VS_Cyborgs;
@@ -78,6 +79,9 @@ public class GameTests
 
         Play("3\n\n", Intro.SetPlayerName);
         Assert.Equal("Magic Dude", Game.player.name);
+        // a name wider than the box, with no space to wrap at, is broken at the box's edge
+        Play("1\nMaximilianvonwizardingtonthethirdofxalypze\n\n", Intro.SetPlayerName);
+        Assert.Equal("Maximilianvonwizardingtonthethirdofxalypze", Game.player.name);
         Play("3\n", Intro.SetPlayerGender);
         Assert.Equal(new[] { "they", "their", "them" }, new[] { Game.player.ze, Game.player.zis, Game.player.zim });
         Play("1\n", Intro.SetPlayerGender);
@@ -98,6 +102,16 @@ public class GameTests
         screen = Play("", bridge.Follow, true);
         Assert.Contains("Glass Bridge", screen);
         Assert.Equal("District.Fortress.Bridge", Game.currentScene.id);
+
+        // the district's path lines join into whole sentences (a wide box keeps each on one line)
+        foreach ((string id, string paths) in new[] {
+            ("District.TownD2", "There is more red grass to the north and south. The path is to the west."),
+            ("District.TownE2", "There is more red grass to the north. The path is to the west and south."),
+            ("District.TownG4", "The path is to the west and north.") })
+        {
+            Game.GetScene(id).width = 200;
+            Assert.Contains(paths, Play("", () => Game.LoadScene(id), true));
+        }
     }
 
     [Fact]
@@ -138,6 +152,9 @@ public class GameTests
         Assert.Empty(coat.items);
         // tossing from an empty coat shows the menu again, and its exit ends the browse
         Assert.Contains("There is nothing stored.", Play("3\n\n5\n", coat.Browse));
+        // so do using and inspecting
+        Assert.DoesNotContain("What do you want to use?", Play("1\n\n5\n", coat.Browse));
+        Assert.DoesNotContain("What do you want to inspect?", Play("2\n\n5\n", coat.Browse));
 
         Play("4\n1\n5\n", coat.Browse);
         Assert.False(Game.muted);
@@ -191,6 +208,12 @@ public class GameTests
         Play("", new Fountain().Inspect);
         Assert.Equal(Game.player.maxhp, Game.player.hp);
         Assert.Equal(Game.player.maxmp, Game.player.mp);
+
+        // healing past the maximum reports only what was missing
+        Game.player.hp = 75;
+        Assert.Equal(5, Game.player.Heal(25));
+        Game.player.mp = 70;
+        Assert.Equal(10, Game.player.MHeal(25));
     }
 
     // the shopkeep's reply to each line of talk
@@ -233,11 +256,19 @@ public class GameTests
             string line = Regex.Match(talks[k + 1], @"\[" + picks[k] + @"\] (.+?) +│").Groups[1].Value;
             Assert.Contains(Replies[line].Substring(0, 12), talks[k + 1]);
         }
+        // each line is drawn as a compliment or an insult on its own, so menus mix them
+        string[] compliments = Replies.Keys.Take(5).ToArray();
+        Assert.Contains(talks.Skip(1), talk =>
+        {
+            string[] shown = Regex.Matches(talk, @"\[\d\] (.+?) +│").Select(m => m.Groups[1].Value).Where(Replies.ContainsKey).ToArray();
+            return shown.Any(compliments.Contains) && !shown.All(compliments.Contains);
+        });
 
-        // 40 coins buy one of the two Magic Potions asked for
+        // 40 coins buy one of the two Magic Potions asked for, at the price haggling took it down to
+        typeof(Shopkeep).GetField("bonus", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 4);
         Game.player.coins = 40;
-        Play("1\n2\n2\n4\n", () => Game.LoadScene("District.TownB0"), true);
-        Assert.Equal(10, Game.player.coins);
+        Assert.Contains("3x ₵29", Play("1\n2\n2\n4\n", () => Game.LoadScene("District.TownB0"), true));
+        Assert.Equal(11, Game.player.coins);
 
         // selling from an empty coat shows the shop again, and walking away ends it
         Game.player.inventory.items.Clear();

@@ -111,7 +111,7 @@ namespace Wizards_VS_Cyborgs.Entities {
                             if (amount > 0 && item.type == stack.items[0].type && Game.player.coins >= item.buyValue) {
                                 inventory.Move(item, inventory, Game.player.inventory);
                                 amount--;
-                                Game.player.coins -= item.buyValue;
+                                Game.player.coins -= item.buyValue - (int)Math.Ceiling((double)item.sellValue * bonus)/100;
                             }
                         }
                     }
@@ -219,6 +219,7 @@ namespace Wizards_VS_Cyborgs.Entities {
                 Shop();
 
                 void Talk() {
+                    x = r.Next(5);
                     if (x >= 4) {
                         int rand = r.Next(5);
                         Display.WriteBoxOption(i.ToString(), compliments[rand]);

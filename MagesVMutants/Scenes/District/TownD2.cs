@@ -21,7 +21,7 @@ namespace Wizards_VS_Cyborgs.Scenes.District {
             west.description = "The path is to the west.";
             west.action = "Walk west to the path";
 
-            north.description = "There is more red grass to the north.";
+            north.description = "There is more red grass to the north";
             north.action = "Walk north on the grass";
 
             south.description = "and south.";
@@ -29,8 +29,8 @@ namespace Wizards_VS_Cyborgs.Scenes.District {
 
             // Add to scene
             AddPath(north);            
-            AddPath(west);
             AddPath(south);
+            AddPath(west);
         }
     }
 }

@@ -29,8 +29,8 @@ namespace Wizards_VS_Cyborgs.Scenes.District {
 
             // Add to scene
             AddPath(north);
-            AddPath(south);
             AddPath(west);
+            AddPath(south);
         }
     }
 }

@@ -25,8 +25,8 @@ namespace Wizards_VS_Cyborgs.Scenes.District {
             north.action = "Walk north to the path";
 
             // Add to scene
-            AddPath(north);
             AddPath(west);
+            AddPath(north);
         }
 
     }
